@@ -1,0 +1,36 @@
+namespace localhost {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="UtilitiesClassSoap", Namespace="http://samplecorp.example/vcdotnetkickstart")]
+    public class UtilitiesClass : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        public UtilitiesClass() {
+            // Default endpoint only; callers can reassign Url before any call to target another
+            // host, since each request is sent to whatever Url holds at that moment.
+            this.Url = "http://localhost/Utilities/Utilities.asmx";
+        }
+
+        public System.IAsyncResult BeginFactor(int i, double d, System.AsyncCallback callback, object asyncState) {
+            // The array order must match the Factor operation's parameter order, integer first
+            // then double, because SOAP maps arguments by position.
+            return this.BeginInvoke("Factor", new object[] {
+                        i,
+                        d}, callback, asyncState);
+        }
+
+        /// <summary>
+        /// The returned IAsyncResult is the only handle to the pending Weekend request's result.
+        /// </summary>
+        public System.IAsyncResult BeginWeekend(System.DateTime d, System.AsyncCallback callback, object asyncState) {
+            return this.BeginInvoke("Weekend", new object[] {
+                        d}, callback, asyncState);
+        }
+    }
+}
