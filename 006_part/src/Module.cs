@@ -13,4 +13,18 @@ internal class Module
     /// </summary>
     [DllImport("legacy", EntryPoint="Add")]
     public static extern double Add(double num1, double num2);
+
+    [System.STAThread]
+    static void Main()
+    {
+        __boxed_System_Double sum = new __boxed_System_Double();
+        sum.value_ = Add(1, 2);
+        System.Console.Write("1 + 2 is ");
+        System.Console.WriteLine(sum.value_);
+
+        __boxed_System_DateTime time = new __boxed_System_DateTime();
+        time.value_ = System.DateTime.Now;
+        Log("Testing with a C# string", time);
+        System.Console.WriteLine("log succeeded");
+    }
 }

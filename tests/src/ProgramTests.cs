@@ -30,4 +30,23 @@ public class ProgramTests
     {
         Assert.Equal("4.1 + 5.9 is 10" + Environment.NewLine, Run("CSUseLibrary.exe", Path.GetTempPath()));
     }
+
+    /// <summary>
+    /// The legacy DLL's Log writes the time it is handed, field by field, so the current date and
+    /// hour in legacy.log show the SYSTEMTIME reached it in the right order.
+    /// </summary>
+    [Theory]
+    [InlineData("CSUseLegacyDLL.exe")]
+    [InlineData("part.exe")]
+    public void LegacyProgramAddsAndLogs(string program)
+    {
+        string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(directory);
+        string output = Run(program, directory);
+
+        Assert.Equal("1 + 2 is 3" + Environment.NewLine + "log succeeded" + Environment.NewLine, output);
+        string line = File.ReadAllText(Path.Combine(directory, "legacy.log"));
+        Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd HH:"), line);
+        Assert.EndsWith(" Testing with a C# string\n", line);
+    }
 }
