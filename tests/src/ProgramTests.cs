@@ -8,14 +8,22 @@ using Xunit;
 /// </summary>
 public class ProgramTests
 {
-    static string Run(string program, string directory)
+    /// <summary>
+    /// Starts a program that the build placed beside the tests, its standard streams redirected.
+    /// </summary>
+    internal static Process Start(string program, string arguments, string directory)
     {
-        ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program));
+        ProcessStartInfo start = new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program) + " " + arguments);
         start.WorkingDirectory = directory;
         start.UseShellExecute = false;
         start.RedirectStandardInput = true;
         start.RedirectStandardOutput = true;
-        using (Process process = Process.Start(start))
+        return Process.Start(start);
+    }
+
+    static string Run(string program, string directory)
+    {
+        using (Process process = Start(program, "", directory))
         {
             process.StandardInput.WriteLine();
             string output = process.StandardOutput.ReadToEnd();

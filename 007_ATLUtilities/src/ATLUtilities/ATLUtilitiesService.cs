@@ -17,8 +17,15 @@ namespace ATLUtilities {
         
         /// <remarks/>
         public ATLUtilitiesService() {
-            // Default endpoint for every new proxy; set Url on the instance to reach another host.
-            this.Url = "http://atlserver.example:80/ATLUtilities/ATLUtilities.dll?Handler=Default";
+            // Default endpoint for every new proxy, unless the ATLUtilitiesService appSetting names
+            // another; set Url on the instance to reach another host.
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["ATLUtilitiesService"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
+            else {
+                this.Url = "http://atlserver.example:80/ATLUtilities/ATLUtilities.dll?Handler=Default";
+            }
         }
         
         /// <remarks/>

@@ -13,9 +13,6 @@ using ATLUtilities;
 internal class Module {
 	[STAThread]
 	public static int Main( ) {
-		// Sets the apartment the [STAThread] attribute already requests, so the thread is STA
-		// before any form is created.
-		Thread.CurrentThread.ApartmentState = ApartmentState.STA;
 		Application.Run(new UseUtilities.Form1( ));
 		return 0;
 	}
@@ -133,6 +130,20 @@ namespace UseUtilities {
 			}
 			else {
 				MessageBox.Show("The double is not a factor");
+			}
+		}
+
+		/// <summary>
+		/// Asks the Utilities service whether the picked date falls on a Saturday or Sunday.
+		/// </summary>
+		private void Weekend_Click(Object sender, System.EventArgs e) {
+			UtilitiesClass us = new UtilitiesClass();
+
+			if (us.Weekend(dateTimePicker1.Value)) {
+				MessageBox.Show("The date is on a weekend");
+			}
+			else {
+				MessageBox.Show("The date is not on a weekend");
 			}
 		}
 	}

@@ -1,0 +1,60 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+/// <summary>
+/// The services' stand-in, started on a free localhost port for the proxies to reach.
+/// </summary>
+public class UtilitiesServerFixture : IDisposable
+{
+    public readonly string Prefix;
+    readonly Process server;
+
+    public UtilitiesServerFixture()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        Prefix = "http://localhost:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        server = ProgramTests.Start("UtilitiesServer.exe", Prefix, Path.GetTempPath());
+        // The server says it listens once it does.
+        server.StandardOutput.ReadLine();
+    }
+
+    public void Dispose()
+    {
+        server.Kill();
+    }
+}
+
+public class ServiceTests : IClassFixture<UtilitiesServerFixture>
+{
+    readonly string prefix;
+    static readonly DateTime Saturday = new DateTime(2026, 12, 12), Monday = new DateTime(2026, 12, 14);
+
+    public ServiceTests(UtilitiesServerFixture server)
+    {
+        prefix = server.Prefix;
+    }
+
+    [Fact]
+    public void ATLUtilitiesFactor()
+    {
+        ATLUtilities.ATLUtilitiesService service = new ATLUtilities.ATLUtilitiesService();
+        service.Url = prefix + "ATLUtilities/ATLUtilities.dll?Handler=Default";
+        Assert.True(service.Factor(12, 4));
+        Assert.False(service.Factor(12, 5));
+    }
+
+    [Fact]
+    public void UseUtilitiesWeekend()
+    {
+        Utilities.UtilitiesClass service = new Utilities.UtilitiesClass();
+        service.Url = prefix + "Utilities/Utilities.asmx";
+        Assert.True(service.Weekend(Saturday));
+        Assert.False(service.Weekend(Monday));
+    }
+}
