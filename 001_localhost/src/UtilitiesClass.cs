@@ -9,12 +9,21 @@ namespace localhost {
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="UtilitiesClassSoap", Namespace="http://samplecorp.example/vcdotnetkickstart")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="UtilitiesClassSoap", Namespace="http://utilities.example/vcdotnetkickstart")]
     public class UtilitiesClass : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public UtilitiesClass() {
             // Default endpoint only; callers can reassign Url before any call to target another
             // host, since each request is sent to whatever Url holds at that moment.
             this.Url = "http://localhost/Utilities/Utilities.asmx";
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://utilities.example/vcdotnetkickstart/Factor", RequestNamespace="http://utilities.example/vcdotnetkickstart", ResponseNamespace="http://utilities.example/vcdotnetkickstart")]
+        [return: System.Xml.Serialization.XmlElementAttribute("e")]
+        public short Factor(int i, double d) {
+            object[] results = this.Invoke("Factor", new object[] {
+                        i,
+                        d});
+            return ((short)(results[0]));
         }
 
         public System.IAsyncResult BeginFactor(int i, double d, System.AsyncCallback callback, object asyncState) {
@@ -25,12 +34,30 @@ namespace localhost {
                         d}, callback, asyncState);
         }
 
+        public short EndFactor(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((short)(results[0]));
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://utilities.example/vcdotnetkickstart/Weekend", RequestNamespace="http://utilities.example/vcdotnetkickstart", ResponseNamespace="http://utilities.example/vcdotnetkickstart")]
+        [return: System.Xml.Serialization.XmlElementAttribute("e")]
+        public bool Weekend(System.DateTime d) {
+            object[] results = this.Invoke("Weekend", new object[] {
+                        d});
+            return ((bool)(results[0]));
+        }
+
         /// <summary>
         /// The returned IAsyncResult is the only handle to the pending Weekend request's result.
         /// </summary>
         public System.IAsyncResult BeginWeekend(System.DateTime d, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("Weekend", new object[] {
                         d}, callback, asyncState);
+        }
+
+        public bool EndWeekend(System.IAsyncResult asyncResult) {
+            object[] results = this.EndInvoke(asyncResult);
+            return ((bool)(results[0]));
         }
     }
 }

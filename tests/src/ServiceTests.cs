@@ -1,3 +1,5 @@
+extern alias Utilities003;
+
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -56,5 +58,27 @@ public class ServiceTests : IClassFixture<UtilitiesServerFixture>
         service.Url = prefix + "Utilities/Utilities.asmx";
         Assert.True(service.Weekend(Saturday));
         Assert.False(service.Weekend(Monday));
+    }
+
+    [Fact]
+    public void LocalhostBeginAndEnd()
+    {
+        localhost.UtilitiesClass service = new localhost.UtilitiesClass();
+        service.Url = prefix + "Utilities/Utilities.asmx";
+        Assert.Equal(1, service.EndFactor(service.BeginFactor(12, 4, null, null)));
+        Assert.Equal(0, service.EndFactor(service.BeginFactor(12, 5, null, null)));
+        Assert.True(service.EndWeekend(service.BeginWeekend(Saturday, null, null)));
+        Assert.False(service.EndWeekend(service.BeginWeekend(Monday, null, null)));
+    }
+
+    [Fact]
+    public void UtilitiesBeginAndEnd()
+    {
+        Utilities003::Utilities.UtilitiesClass service = new Utilities003::Utilities.UtilitiesClass();
+        service.Url = prefix + "Utilities/Utilities.asmx";
+        Assert.Equal(1, service.EndFactor(service.BeginFactor(12, 4, null, null)));
+        Assert.Equal(0, service.EndFactor(service.BeginFactor(12, 5, null, null)));
+        Assert.True(service.EndWeekend(service.BeginWeekend(Saturday, null, null)));
+        Assert.False(service.EndWeekend(service.BeginWeekend(Monday, null, null)));
     }
 }
