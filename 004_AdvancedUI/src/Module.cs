@@ -16,7 +16,6 @@ internal class Module
     public static int WinMain(IntPtr hInstance, IntPtr hPrevInstance,
          IntPtr lpCmdLine, int nCmdShow)
     {
-        Thread.CurrentThread.ApartmentState = ApartmentState.STA;
         Application.Run(new AdvancedUI.Form1());
         // Run returns when the form closes; the exit code is always 0.
         return 0;
