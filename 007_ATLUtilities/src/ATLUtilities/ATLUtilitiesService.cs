@@ -17,8 +17,8 @@ namespace ATLUtilities {
         
         /// <remarks/>
         public ATLUtilitiesService() {
-            // Default endpoint for every new proxy, unless the ATLUtilitiesService appSetting names
-            // another; set Url on the instance to reach another host.
+            // Default endpoint for every new proxy; set Url on the instance to reach another host.
+            // The ATLUtilitiesService appSetting, where set, names the endpoint instead.
             string urlSetting = System.Configuration.ConfigurationManager.AppSettings["ATLUtilitiesService"];
             if ((urlSetting != null)) {
                 this.Url = urlSetting;
