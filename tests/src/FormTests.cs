@@ -27,6 +27,11 @@ public class FormTests : IDisposable
             typeof(Control).GetMethod("WndProc", Hidden).Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
     }
 
+    static void Raise(Control box, string handler, DragEventArgs e)
+    {
+        typeof(Control).GetMethod(handler, Hidden).Invoke(box, new object[] { e });
+    }
+
     [Fact]
     public void TypingKeepsOnlyDigitsAndFormatsThePhoneNumber()
     {
@@ -43,9 +48,9 @@ public class FormTests : IDisposable
         Control box = Field("textBox2");
         DragEventArgs text = new DragEventArgs(new DataObject(DataFormats.Text, "1234"), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
         DragEventArgs files = new DragEventArgs(new DataObject(DataFormats.FileDrop, new string[] { "a" }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
-        typeof(Control).GetMethod("OnDragEnter", Hidden).Invoke(box, new object[] { text });
-        typeof(Control).GetMethod("OnDragEnter", Hidden).Invoke(box, new object[] { files });
-        typeof(Control).GetMethod("OnDragDrop", Hidden).Invoke(box, new object[] { text });
+        Raise(box, "OnDragEnter", text);
+        Raise(box, "OnDragEnter", files);
+        Raise(box, "OnDragDrop", text);
 
         Assert.Equal(DragDropEffects.Move, text.Effect);
         Assert.Equal(DragDropEffects.None, files.Effect);

@@ -3,7 +3,6 @@
 // ATL Server service (RPC/encoded, /ATLUtilities/ATLUtilities.dll: HelloWorld, Factor).
 // Listens on the prefix given as its first argument, by default http://localhost:80/.
 using System;
-using System.IO;
 using System.Net;
 using System.Security;
 using System.Text;
