@@ -44,8 +44,10 @@ namespace CSUseLegacyDLL
             SYSTEMTIME time = MakeSystemTimeFromDateTime(DateTime.Now);
             // Passing by ref hands the native function a pointer to the struct rather than a copy
             // of its value.
-            Log(message, ref time);
-            Console.WriteLine("log succeeded");
+            if (Log(message, ref time))
+                Console.WriteLine("log succeeded");
+            else
+                Console.WriteLine("log failed");
         }
     }
 }

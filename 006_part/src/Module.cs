@@ -24,7 +24,9 @@ internal class Module
 
         __boxed_System_DateTime time = new __boxed_System_DateTime();
         time.value_ = System.DateTime.Now;
-        Log("Testing with a C# string", time);
-        System.Console.WriteLine("log succeeded");
+        if (Log("Testing with a C# string", time))
+            System.Console.WriteLine("log succeeded");
+        else
+            System.Console.WriteLine("log failed");
     }
 }

@@ -121,11 +121,12 @@ namespace UseUtilities {
 		/// </summary>
 		private void Factor_Click(Object sender, System.EventArgs e) {
 			ATLUtilitiesService us = new ATLUtilitiesService();
-			// Empty or non-numeric text throws FormatException here, before any request is sent.
-			int i = Convert.ToInt32(intText.Text);
+			// Empty or non-numeric text throws FormatException here, and a number outside the
+			// service's 16-bit range OverflowException, before any request is sent.
+			short i = Convert.ToInt16(intText.Text);
 			double d = Convert.ToDouble(doubleText.Text);
 
-			if (us.Factor((short)i, d)) {
+			if (us.Factor(i, d)) {
 				MessageBox.Show("The double is a factor");
 			}
 			else {
