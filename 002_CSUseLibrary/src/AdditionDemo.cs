@@ -15,13 +15,13 @@ namespace CSUseLibrary
         static void Main(string[] args)
         {            
             // Set up our arithmetic object.
-            Arithmetic intCalc = new Arithmetic();
+            Arithmetic calc = new Arithmetic();
 
             //Play around with it.
             Console.Write("4.1 + 5.9 is ");
             // The literals are C# doubles, so this calls the library's Add with double arguments;
             // the printed text follows whatever type Add returns.
-            Console.WriteLine(intCalc.Add(4.1, 5.9));
+            Console.WriteLine(calc.Add(4.1, 5.9));
 
             // Hold the console.
             Console.ReadLine();
