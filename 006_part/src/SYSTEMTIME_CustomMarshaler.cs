@@ -49,7 +49,6 @@ public partial class SYSTEMTIME_CustomMarshaler : ICustomMarshaler
 
     public int GetNativeDataSize()
     {
-		int count = 0;
-        return count;
+        return 0;
     }
 }

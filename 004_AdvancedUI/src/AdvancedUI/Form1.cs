@@ -104,10 +104,7 @@ namespace AdvancedUI
 
 		private void Phone_Click(object sender, System.EventArgs e)
 		{
-			String msg = null;
-			msg = "Phone control text: ";
-			msg = msg + phoneNumber1.Text;
-			MessageBox.Show(msg);
+			MessageBox.Show("Phone control text: " + phoneNumber1.Text);
 		}
 
 		private void textBox2_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
