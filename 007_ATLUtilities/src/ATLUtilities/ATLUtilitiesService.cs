@@ -57,8 +57,8 @@ namespace ATLUtilities {
         [System.Web.Services.Protocols.SoapRpcMethodAttribute("#Factor", RequestNamespace="urn:ATLUtilitiesService", ResponseNamespace="urn:ATLUtilitiesService")]
         [return: System.Xml.Serialization.SoapElementAttribute("return")]
         public bool Factor(short i, double d) {
-            // The first argument goes out as a 16-bit short, so callers must narrow an int before
-            // calling, as the form does.
+            // The first argument goes out as a 16-bit short, so callers must read it as one, as the
+            // form does with Convert.ToInt16.
             object[] results = this.Invoke("Factor", new object[] {
                         i,
                         d});

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Utilities;
